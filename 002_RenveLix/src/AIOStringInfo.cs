@@ -1,6 +1,6 @@
 using System.Windows;
 
-namespace RenveLix
+namespace LanguageSetting
 {
     /// <summary>
     /// Static catalogue of interface texts. Each property looks up a resource key in the
@@ -1775,5 +1775,200 @@ namespace RenveLix
         {
             get { return "SupportedSubslots".GetStaticSource(); }
         }
+
+        #region 通讯之BoxPconn
+
+        /// <summary>
+        /// BoxPconn-Ping失败
+        /// </summary>
+        public static string PingFail
+        {
+            get { return "PingFail".GetStaticSource("无法Ping通设备{0}"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-连接失败
+        /// </summary>
+        public static string ConnectionFail
+        {
+            get { return "ConnectionFail".GetStaticSource("连接设备{0}失败"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-读取数据超时
+        /// </summary>
+        public static string ReadDataTimeOut
+        {
+            get { return "ReadDataTimeOut".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-负载长度不匹配
+        /// </summary>
+        public static string LoadLengthNotMatch
+        {
+            get { return "LoadLengthNotMatch".GetStaticSource("负载数据长度不匹配！需求{0}字节，实际{1}字节"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-插槽号不匹配
+        /// </summary>
+        public static string SlotNumNotMatch
+        {
+            get { return "SlotNumNotMatch".GetStaticSource("插槽号不匹配！需求{0}，实际{1}"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-子插槽号不匹配
+        /// </summary>
+        public static string SubSlotNumNotMatch
+        {
+            get { return "SubSlotNumNotMatch".GetStaticSource("子插槽号不匹配！需求{0}，实际{1}"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-子模块ID不匹配
+        /// </summary>
+        public static string SubModuleIDNotMatch
+        {
+            get { return "SubModuleIDNotMatch".GetStaticSource("子模块ID不匹配！需求{0}，实际{1}"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-应用层错误码
+        /// </summary>
+        public static string ApplicationLayerErrorCode
+        {
+            get { return "ApplicationLayerErrorCode".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-应用层命令不一致
+        /// </summary>
+        public static string ApplicationLayerCMDInconsistent
+        {
+            get { return "ApplicationLayerCMDInconsistent".GetStaticSource("应用层命令不一致！需求0x{0}，实际0x{1}"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-应用负载层错误码
+        /// </summary>
+        public static string ApplicationLoadLayerErrorCode
+        {
+            get { return "ApplicationLoadLayerErrorCode".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-模块功能错误
+        /// </summary>
+        public static string ModuleFunctionError
+        {
+            get { return "ModuleFunctionError".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-子模块功能错误
+        /// </summary>
+        public static string SubModuleFunctionError
+        {
+            get { return "SubModuleFunctionError".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-模块报警码
+        /// </summary>
+        public static string ModuleAlarmCode
+        {
+            get { return "ModuleAlarmCode".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-透传负载层长度不足
+        /// </summary>
+        public static string PassthroughLoadLayerLengthLow
+        {
+            get { return "PassthroughLoadLayerLengthLow".GetStaticSource("透传负载层长度不足！实际{0}字节，至少{1}字节"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-透传负载长度不匹配
+        /// </summary>
+        public static string PassthroughLoadLengthNotMatch
+        {
+            get { return "PassthroughLoadLengthNotMatch".GetStaticSource("透传负载长度不匹配！需求{0}字节，实际{1}字节"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-透传数据层错误码
+        /// </summary>
+        public static string PassthroughDataLayerErrorCode
+        {
+            get { return "PassthroughDataLayerErrorCode".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-透传数据层命令不一致
+        /// </summary>
+        public static string PassthroughDataLayerCMDInconsistent
+        {
+            get { return "PassthroughDataLayerCMDInconsistent".GetStaticSource("透传数据层命令不一致！需求0x{0}，实际0x{1}"); }
+        }
+
+        /// <summary>
+        /// BoxPconn-开始写入功能数据
+        /// </summary>
+        public static string WriteFunctionDataStart
+        {
+            get { return "WriteFunctionDataStart".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-写入功能数据
+        /// </summary>
+        public static string WriteFunctionData
+        {
+            get { return "WriteFunctionData".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-结束写入功能数据
+        /// </summary>
+        public static string WriteFunctionDataFinish
+        {
+            get { return "WriteFunctionDataFinish".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-读取过程数据
+        /// </summary>
+        public static string ReadProcessData
+        {
+            get { return "ReadProcessData".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-读取输出数据A
+        /// </summary>
+        public static string ReadProcessDataA
+        {
+            get { return "ReadProcessDataA".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-写入过程数据
+        /// </summary>
+        public static string WriteProcessData
+        {
+            get { return "WriteProcessData".GetStaticSource(); }
+        }
+
+        /// <summary>
+        /// BoxPconn-模块复位
+        /// </summary>
+        public static string Reset
+        {
+            get { return "Reset".GetStaticSource(); }
+        }
+        #endregion
     }
 }

@@ -47,7 +47,7 @@ namespace BoxPconn.COM
         {
             this._port = new SerialPort();
             this._port.BaudRate = 115200;
-            this._port.Parity = Parity.None;
+            this._port.Parity = System.IO.Ports.Parity.None;
             this._port.StopBits = StopBits.One;
             this._port.DataBits = 8;
             this._port.WriteTimeout = 3000;
