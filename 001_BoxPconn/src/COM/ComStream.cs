@@ -608,12 +608,12 @@ namespace BoxPconn.COM
 
         public void Open()
         {
-            throw new NotImplementedException();
+            this.OpenPort(this.PortName, this.DeviceIP, this.InterfaceIsSerialPort);
         }
 
         public void Close()
         {
-            throw new NotImplementedException();
+            this.ClosePort();
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace BoxPconn.RequestsResponse
     /// Ends a function-configuration write sequence (command 0x04); the payload is only the module
     /// count, which the reply must echo.
     /// </summary>
-    class FunctionWriteFinishRequest : AIODefRequest
+    public class FunctionWriteFinishRequest : AIODefRequest
     {
         public uint LoadDataLength = 4;
         public uint ModuleCount { get; set; }

@@ -9,7 +9,7 @@ namespace BoxPconn.RequestsResponse
     /// Checks the reply to the finish command: a fixed 16-byte payload of module count, result code
     /// and a slot pair used only in the error text.
     /// </summary>
-    class FunctionWriteFinishResponse : AIODefResponse
+    public class FunctionWriteFinishResponse : AIODefResponse
     {
         /// <summary>
         /// 模块个数

@@ -71,8 +71,8 @@ namespace BoxPconn.RequestsResponse
                     this.AlarmCode = BitConverter.ToUInt32(byPassthroughLoad, 0);
                     if (AlarmCode != 0)
                     {
-                        string strErrCode = "0x" + ErrCode.ToString("X8");
-                        throw new Exception(PacketName + LanguageSetting.AIOStringInfo.PassthroughDataLayerErrorCode + PubFile._iSo15745Profile.GetErrorTextByErrorTypeUInt(ErrCode, strErrCode));
+                        string strErrCode = "0x" + AlarmCode.ToString("X8");
+                        throw new Exception(PacketName + LanguageSetting.AIOStringInfo.PassthroughDataLayerErrorCode + PubFile._iSo15745Profile.GetErrorTextByErrorTypeUInt(AlarmCode, strErrCode));
                     }
                     if (!ValidPCommand(byPassthroughLoad[4]))
                         throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.PassthroughDataLayerCMDInconsistent, PCmd.ToString("X2"), byPassthroughLoad[4].ToString("X2")));
