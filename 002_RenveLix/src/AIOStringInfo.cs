@@ -184,7 +184,7 @@ namespace LanguageSetting
         /// </summary>
         public static string CommboardDisConnect
         {
-            get { return "CommboardDisConnect".GetStaticSource("连接"); }
+            get { return "CommboardDisConnect".GetStaticSource("关闭连接"); }
         }
         /// <summary>
         /// IOP-AIo_Base-上传模块配置
@@ -520,7 +520,7 @@ namespace LanguageSetting
         /// </summary>
         public static string MsgUnknowCommboard
         {
-            get { return "MsgUnknowModule".GetStaticSource(); }
+            get { return "MsgUnknowCommboard".GetStaticSource(); }
         }
         #endregion
 

@@ -295,7 +295,7 @@ namespace RenveLix.GSDModel
         /// <summary>
         /// 最小设备参数传输时间
         /// </summary>
-        private byte minDeviceIntervalField;
+        private ushort minDeviceIntervalField;
 
         /// <summary>
         /// 模块版本号
@@ -392,10 +392,9 @@ namespace RenveLix.GSDModel
         /// 最小设备参数传输时间
         /// </summary>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public byte MinDeviceInterval {
+        public ushort MinDeviceInterval {
             get {
-                // A byte, so values 0–255 deserialize. Anything larger makes XmlSerializer reject
-                // the file.
+                // A ushort, so values 0–65535 deserialize.
                 return this.minDeviceIntervalField;
             }
             set {

@@ -649,11 +649,8 @@ namespace RenveLix.Model
                                         {
                                             break;
                                         }
-                                        // At board level, the output area tag carries a "0x"
-                                        // prefix. The module and submodule levels pass outbs
-                                        // without it.
-                                        tmpAddressItems.Add(new AddressItem(0, itemName, edsName, item.Text, "0x" + outbs, "0x" + addressOutput1_254.ToString("X4"), "Bit", (uint)i % 8));
-                                        tmpEDSAddressItems.Add(new AddressItem(0, itemName, edsName, item.Text, "0x" + outbs, "0x" + addressOutput1_254.ToString("X4"), "Bit", (uint)i % 8));
+                                        tmpAddressItems.Add(new AddressItem(0, itemName, edsName, item.Text, outbs, "0x" + addressOutput1_254.ToString("X4"), "Bit", (uint)i % 8));
+                                        tmpEDSAddressItems.Add(new AddressItem(0, itemName, edsName, item.Text, outbs, "0x" + addressOutput1_254.ToString("X4"), "Bit", (uint)i % 8));
                                         break;
                                     }
                                     if (i < item.BitDataItem.Count)
@@ -662,14 +659,14 @@ namespace RenveLix.Model
                                         {
                                             break;
                                         }
-                                        tmpAddressItems.Add(new AddressItem(0, itemName, edsName, item.BitDataItem[i].Text, "0x" + outbs, "0x" + (addressOutput1_254 + i / 8).ToString("X4"), "Bit", (uint)i % 8));
-                                        tmpEDSAddressItems.Add(new AddressItem(0, itemName, edsName, item.BitDataItem[i].Text, "0x" + outbs, "0x" + (addressOutput1_254 + i / 8).ToString("X4"), "Bit", (uint)i % 8));
+                                        tmpAddressItems.Add(new AddressItem(0, itemName, edsName, item.BitDataItem[i].Text, outbs, "0x" + (addressOutput1_254 + i / 8).ToString("X4"), "Bit", (uint)i % 8));
+                                        tmpEDSAddressItems.Add(new AddressItem(0, itemName, edsName, item.BitDataItem[i].Text, outbs, "0x" + (addressOutput1_254 + i / 8).ToString("X4"), "Bit", (uint)i % 8));
                                     }
                                     else
                                     {
                                         // Unnamed output bits appear only in the description list,
                                         // under the item text.
-                                        tmpEDSAddressItems.Add(new AddressItem(0, itemName, edsName, item.Text, "0x" + outbs, "0x" + (addressOutput1_254 + i / 8).ToString("X4"), "Bit", (uint)i % 8));
+                                        tmpEDSAddressItems.Add(new AddressItem(0, itemName, edsName, item.Text, outbs, "0x" + (addressOutput1_254 + i / 8).ToString("X4"), "Bit", (uint)i % 8));
                                     }
                                 }
                                 // Advances by the byte length in every case, including after an
@@ -711,8 +708,8 @@ namespace RenveLix.Model
                 foreach (ModuleModel module in Modules)
                 {
                     module.AddressItems.Clear();
-                    // ModuleID 1 is skipped here too. Its EDSAddressItems is not cleared in this
-                    // branch, only its AddressItems.
+                    module.EDSAddressItems.Clear();
+                    // ModuleID 1 is skipped here too.
                     if (module.ModuleID != 1)
                     {
                         ObservableCollection<AddressItem> tmpModuleItems = new ObservableCollection<AddressItem>();

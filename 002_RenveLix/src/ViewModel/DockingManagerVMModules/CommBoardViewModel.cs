@@ -336,27 +336,29 @@ namespace RenveLix.ViewModel.DockingManagerVMModules
                     lastLines = GetNewLineData(dicE, lastLines);
                     lastLines = GetUpdateOptObjs(dicE, lastLines);
                     // 開啟檔案資料流
-                    FileStream fs1 = new FileStream(path, FileMode.Create);
+                    using (FileStream fs1 = new FileStream(path, FileMode.Create))
                     // 開啟寫入資料對象
-                    BinaryWriter w1 = new BinaryWriter(fs1);
-                    string allWriteLine = "";
-                    StringBuilder stringBuilder = new StringBuilder();
-                    for (int i = 0; i < lastLines.Count(); i++)
+                    using (BinaryWriter w1 = new BinaryWriter(fs1))
                     {
-                        // Every line, including the last, ends with CRLF, so the file always ends
-                        // with a line break.
-                        stringBuilder.Append(lastLines[i] + "\r\n");
+                        string allWriteLine = "";
+                        StringBuilder stringBuilder = new StringBuilder();
+                        for (int i = 0; i < lastLines.Count(); i++)
+                        {
+                            // Every line, including the last, ends with CRLF, so the file always ends
+                            // with a line break.
+                            stringBuilder.Append(lastLines[i] + "\r\n");
+                        }
+                        allWriteLine = stringBuilder.ToString();
+                        // 寫入資料
+                        byte[] arr = System.Text.Encoding.UTF8.GetBytes(allWriteLine);
+                        w1.Write(arr, 0, arr.Length);
+                        // 清除檔案
+                        w1.Flush();
+                        // 關閉檔案寫入物件
+                        w1.Close();
+                        // 關閉檔案資料流對象
+                        fs1.Close();
                     }
-                    allWriteLine = stringBuilder.ToString();
-                    // 寫入資料
-                    byte[] arr = System.Text.Encoding.UTF8.GetBytes(allWriteLine);
-                    w1.Write(arr, 0, arr.Length);
-                    // 清除檔案
-                    w1.Flush();
-                    // 關閉檔案寫入物件
-                    w1.Close();
-                    // 關閉檔案資料流對象
-                    fs1.Close();
                     Logger.Info(NodeName, AIOStringInfo.ExportEDS +" : " + path);
                 }
             }
