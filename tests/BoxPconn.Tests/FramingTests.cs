@@ -55,6 +55,10 @@ namespace BoxPconn.Tests
                 Assert.ThrowsAny<Exception>(() => stream.SendSync(frame));
                 stream.Close();
                 Assert.False(stream.IsOpened);
+
+                // Opened again, as on a reconnect, it reads as before.
+                stream.Open();
+                Assert.Equal(new Byte[6], stream.ReadSync(6));
             }
         }
     }

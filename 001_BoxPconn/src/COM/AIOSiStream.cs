@@ -24,6 +24,10 @@ namespace BoxPconn.COM
 
         public void Open()
         {
+            if (!this.ss.CanRead)
+            {
+                this.ss = new MemoryStream();
+            }
             this.isOpen = true;
             Console.WriteLine("sistream Opened");
         }

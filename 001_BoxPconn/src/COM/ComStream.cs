@@ -186,8 +186,8 @@ namespace BoxPconn.COM
                     if (_client.Connected)
                     {
                         _client.GetStream().Close();
-                        _client.Close();
                     }
+                    _client.Close();
                 }
                 catch
                 {
@@ -228,6 +228,10 @@ namespace BoxPconn.COM
             if (this._interfaceIsSerialPort == true && this._port.IsOpen == true)
             {
                 this._port.Close();
+            }
+            else if (this._interfaceIsSerialPort == false && this._client != null)
+            {
+                this._client.Close();
             }
         }
 
@@ -358,7 +362,7 @@ namespace BoxPconn.COM
 
                             int len = _port.Read(b1, 0, ress);
                             readlen += len;
-                            allbytes = allbytes.Concat(b1);
+                            allbytes = allbytes.Concat(b1.Take(len));
                             waitLen = 0;
                         }
                         else
@@ -418,10 +422,10 @@ namespace BoxPconn.COM
                             }
 
                             byte[] buf = new byte[ress];
-                            _client.Client.Receive(buf, buf.Length, SocketFlags.None);
+                            int len = _client.Client.Receive(buf, buf.Length, SocketFlags.None);
 
-                            readlen += buf.Length;
-                            allbytes = allbytes.Concat(buf);
+                            readlen += len;
+                            allbytes = allbytes.Concat(buf.Take(len));
                             waitLen = 0;
                         }
                         else
@@ -546,29 +550,31 @@ namespace BoxPconn.COM
 
             try
             {
-                Ping pinger = new Ping();
-                var pb = new PingOptions();
-                const string data = @"Test Data!";
-                byte[] buffer = Encoding.UTF8.GetBytes(data);
-                int timeout = 1000;
-                pb.DontFragment = true;
+                using (Ping pinger = new Ping())
+                {
+                    var pb = new PingOptions();
+                    const string data = @"Test Data!";
+                    byte[] buffer = Encoding.UTF8.GetBytes(data);
+                    int timeout = 1000;
+                    pb.DontFragment = true;
 
-                // Sends a second ping if the first fails, so a single lost reply does not count as
-                // unreachable. Up to about 2 s may pass.
-                PingReply reply = pinger.Send(ip, timeout, buffer, pb);
-                if (reply.Status == IPStatus.Success) // Pingable
-                {
-                    pingable = true;
-                }
-                else if (pinger.Send(ip, timeout, buffer, pb).Status == IPStatus.Success)
-                {
-                    pingable = true;
-                }
-                else
-                {
-                    pingable = false;
-                }
+                    // Sends a second ping if the first fails, so a single lost reply does not count as
+                    // unreachable. Up to about 2 s may pass.
+                    PingReply reply = pinger.Send(ip, timeout, buffer, pb);
+                    if (reply.Status == IPStatus.Success) // Pingable
+                    {
+                        pingable = true;
+                    }
+                    else if (pinger.Send(ip, timeout, buffer, pb).Status == IPStatus.Success)
+                    {
+                        pingable = true;
+                    }
+                    else
+                    {
+                        pingable = false;
+                    }
 
+                }
             }
             catch (Exception err)
             {
@@ -584,23 +590,25 @@ namespace BoxPconn.COM
         /// <returns></returns>
         public int CheckDeviceStatus(string str_ip)
         {
-            var pingSender = new Ping();
-            //创建一个PingOptions实例用于控制如何传输数据包
-            var po = new PingOptions();
-            //指示 ping 调用不得将数据包分割成多个网络可发送的较小数据包
-            po.DontFragment = true;
-            //表示空的数据包，发送空的数据包以验证网络路由
-            var data = "";
-            //ping后的数据包转换成 Buffer
-            var buffer = Encoding.UTF8.GetBytes(data);
-            //ping的响应超时时间
-            var timeout = 1200;
-            //同步的方式发送ping数据包
-            var reply = pingSender.Send(str_ip, timeout, buffer, po);
-            //如果请求响应状态不等于Success 则认为设备不能联网
-            if (reply.Status != IPStatus.Success)
+            using (var pingSender = new Ping())
             {
-                return 0;
+                //创建一个PingOptions实例用于控制如何传输数据包
+                var po = new PingOptions();
+                //指示 ping 调用不得将数据包分割成多个网络可发送的较小数据包
+                po.DontFragment = true;
+                //表示空的数据包，发送空的数据包以验证网络路由
+                var data = "";
+                //ping后的数据包转换成 Buffer
+                var buffer = Encoding.UTF8.GetBytes(data);
+                //ping的响应超时时间
+                var timeout = 1200;
+                //同步的方式发送ping数据包
+                var reply = pingSender.Send(str_ip, timeout, buffer, po);
+                //如果请求响应状态不等于Success 则认为设备不能联网
+                if (reply.Status != IPStatus.Success)
+                {
+                    return 0;
+                }
             }
             return 1;
         }
@@ -617,19 +625,15 @@ namespace BoxPconn.COM
         }
 
         /// <summary>
-        /// Only the object of the current mode is released. If the mode was switched, the other one
-        /// is left as is.
+        /// The serial port is always released, the TCP client in Ethernet mode.
         /// </summary>
         public void Dispose()
         {
-            if (this._interfaceIsSerialPort == true)
+            if (null != this._port)
             {
-                if (null != this._port)
-                {
-                    this._port.Dispose();
-                }
+                this._port.Dispose();
             }
-            else
+            if (this._interfaceIsSerialPort == false)
             {
                 if (null != this._client)
                 {

@@ -32,11 +32,11 @@ namespace BoxPconn.RequestsResponse
             set
             {
                 byte[] byLoadBytes = value;
-                byte byCmd = byLoadBytes[0];
                 // Any length other than 16 is rejected before parsing, so the reads at offsets 0
                 // to 12 stay in range.
                 if (byLoadBytes.Count(u => true) != 16)
                     throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 16, byLoadBytes.Count(u => true)));
+                byte byCmd = byLoadBytes[0];
 
                 byLoadBytes.ToArray();
 

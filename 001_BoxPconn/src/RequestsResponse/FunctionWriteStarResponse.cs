@@ -32,10 +32,10 @@ namespace BoxPconn.RequestsResponse
             set
             {
                 byte[] byLoadBytes = value;
-                byte byCmd = byLoadBytes[0];
                 // Only an exact 4-byte payload is accepted.
                 if (byLoadBytes.Count(u => true) != 4)
                     throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 4, byLoadBytes.Count(u => true)));
+                byte byCmd = byLoadBytes[0];
 
                 byLoadBytes.ToArray();
 
