@@ -9,24 +9,24 @@ namespace BoxPconn.COM
     /// </summary>
     public class AIOSiStream : IAIOStream, IDisposable
     {
-        private MemoryStream ss;
+        private MemoryStream stream;
         public AIOSiStream()
         {
-            this.ss = new MemoryStream();
+            this.stream = new MemoryStream();
         }
 
         public void Close()
         {
-            this.ss.Close();
+            this.stream.Close();
             this.isOpen = false;
             Console.WriteLine("sistream Closed");
         }
 
         public void Open()
         {
-            if (!this.ss.CanRead)
+            if (!this.stream.CanRead)
             {
-                this.ss = new MemoryStream();
+                this.stream = new MemoryStream();
             }
             this.isOpen = true;
             Console.WriteLine("sistream Opened");
@@ -49,7 +49,7 @@ namespace BoxPconn.COM
         public byte[] ReadSync(int length)
         {
             Byte[] data = new Byte[length];
-            this.ss.Read(data, 0, length);
+            this.stream.Read(data, 0, length);
             return data;
         }
 
@@ -58,15 +58,15 @@ namespace BoxPconn.COM
         /// </summary>
         public void SendSync(byte[] datas)
         {
-            AIODefaultRequestPacket p = new AIODefaultRequestPacket();
-            p.SetPacket(datas);
-            RequestsResponse.DefaultRequest x = new RequestsResponse.DefaultRequest();
-            x.SetPacket(p.Payload);
+            AIODefaultRequestPacket packet = new AIODefaultRequestPacket();
+            packet.SetPacket(datas);
+            RequestsResponse.DefaultRequest request = new RequestsResponse.DefaultRequest();
+            request.SetPacket(packet.Payload);
         }
         public void Dispose()
         {
-            if (this.ss != null)
-                this.ss.Dispose();
+            if (this.stream != null)
+                this.stream.Dispose();
         }
 
         public void DiscardInBuffer()

@@ -341,7 +341,7 @@ namespace BoxPconn.COM
                         {
 
                             System.Threading.Thread.Sleep(_nextSendDelay);
-                            BaudrateTrs = false;
+                            BaudrateSwitched = false;
 
                             break;
                         }
@@ -372,9 +372,9 @@ namespace BoxPconn.COM
                             {
 
                                 //已切换过波特率仍超时
-                                if (BaudrateTrs)
+                                if (BaudrateSwitched)
                                 {
-                                    BaudrateTrs = false;
+                                    BaudrateSwitched = false;
                                     throw new Exception(LanguageSetting.AIOStringInfo.ReadDataTimeOut);
                                 }
 
@@ -388,10 +388,10 @@ namespace BoxPconn.COM
                                     this._port.BaudRate = 2000000;
                                 }
                                  
-                                BaudrateTrs = true;
+                                BaudrateSwitched = true;
                                 // Resends the last frame sent over serial and restarts the read,
                                 // dropping any partial bytes already collected. A second timeout
-                                // throws because BaudrateTrs is now true.
+                                // throws because BaudrateSwitched is now true.
                                 SendSync(dataBuf);
                                 return ReadSync(length);//重新读取一次
                             }
@@ -452,7 +452,7 @@ namespace BoxPconn.COM
             }
         }
 
-        private Boolean BaudrateTrs = false;
+        private Boolean BaudrateSwitched = false;
 
         private Byte[] dataBuf;
 

@@ -24,7 +24,7 @@ namespace BoxPconn.RequestsResponse
             {
 				// Four little-endian bytes on usual hardware, since BitConverter follows machine
 				// byte order.
-				return BitConverter.GetBytes(this.ModuleCount).ToArray<byte>();
+				return BitConverter.GetBytes(this.ModuleCount);
 
 			}
         }

@@ -34,11 +34,8 @@ namespace BoxPconn.RequestsResponse
                 byte[] byLoadBytes = value;
                 // Any length other than 16 is rejected before parsing, so the reads at offsets 0
                 // to 12 stay in range.
-                if (byLoadBytes.Count(u => true) != 16)
-                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 16, byLoadBytes.Count(u => true)));
-                byte byCmd = byLoadBytes[0];
-
-                byLoadBytes.ToArray();
+                if (byLoadBytes.Length != 16)
+                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 16, byLoadBytes.Length));
 
                 uint nModuleCount = BitConverter.ToUInt32(byLoadBytes, 0);          //模块个数 4 Bytes
                 // The count must match the one sent in the request; a mismatch throws.

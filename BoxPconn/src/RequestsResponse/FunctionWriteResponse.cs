@@ -45,8 +45,8 @@ namespace BoxPconn.RequestsResponse
                 byte[] byLoadBytes = value;
                 // The fixed 28-byte layout: slot, module ID, module result, a 4-byte field at
                 // offset 12 that is not read, then sub slot, sub module ID and sub module result.
-                if (byLoadBytes.Count(u => true) != 28)
-                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 28, byLoadBytes.Count(u => true)));
+                if (byLoadBytes.Length != 28)
+                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 28, byLoadBytes.Length));
 
                 uint nSlotNum = BitConverter.ToUInt32(byLoadBytes, 0);          //Slot 4 Bytes
                 if (nSlotNum != SlotNum)

@@ -23,7 +23,7 @@ namespace BoxPconn.RequestsResponse
         {
             get
             {
-                return BitConverter.GetBytes(this.ModuleCount).ToArray<byte>();
+                return BitConverter.GetBytes(this.ModuleCount);
             }
         }
 

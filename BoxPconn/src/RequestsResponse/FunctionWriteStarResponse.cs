@@ -33,11 +33,8 @@ namespace BoxPconn.RequestsResponse
             {
                 byte[] byLoadBytes = value;
                 // Only an exact 4-byte payload is accepted.
-                if (byLoadBytes.Count(u => true) != 4)
-                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 4, byLoadBytes.Count(u => true)));
-                byte byCmd = byLoadBytes[0];
-
-                byLoadBytes.ToArray();
+                if (byLoadBytes.Length != 4)
+                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, 4, byLoadBytes.Length));
 
                 ModuleMAXCount = BitConverter.ToUInt32(byLoadBytes, 0);            //可写入config数据个数 4 Bytes
             }

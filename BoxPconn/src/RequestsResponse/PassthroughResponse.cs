@@ -38,7 +38,7 @@ namespace BoxPconn.RequestsResponse
 
                 // Needs at least 20 bytes so the header reads at offsets 0 to 16 stay in range.
                 if (byLoadBytes.Length < 20)
-                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.PassthroughLoadLayerLengthLow, byLoadBytes.Count(u => true), 20));
+                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.PassthroughLoadLayerLengthLow, byLoadBytes.Length, 20));
 
                 // Only the lowest byte of each 4-byte slot field is compared, so slot values above
                 // 255 can never match.
@@ -65,7 +65,7 @@ namespace BoxPconn.RequestsResponse
                     // length mismatch rather than an out-of-range exception.
                     byte[] byPassthroughLoad = byLoadBytes.Skip(20).Take((int)nLayerLength).ToArray();
                     if (byPassthroughLoad.Length != nLayerLength)
-                        throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.PassthroughLoadLengthNotMatch, nLayerLength, byPassthroughLoad.Count(u => true)));
+                        throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.PassthroughLoadLengthNotMatch, nLayerLength, byPassthroughLoad.Length));
 
                     // An inner layer shorter than 4 bytes makes this read throw ArgumentException.
                     this.AlarmCode = BitConverter.ToUInt32(byPassthroughLoad, 0);

@@ -30,51 +30,51 @@ namespace BoxPconn.RequestsResponse
         {
             set
             {
-                byte[] _RtDatasBytes = value;
+                byte[] datas = value;
                 // A 36-byte header is followed by padded 8-bit and 16-bit groups, then 32-bit and
                 // 64-bit data. Example: OB8=5 and OB16=3 give 8 + 4*2, so 36 + 8 + 8 = 52 bytes,
                 // plus the 32- and 64-bit bytes.
                 uint ucDataLen = 9 * 0x04 + ModuleOB8LenTo4 + ModuleOB16LenTo4 * 0x02 + ModuleOB32Len * 0x04 + ModuleOB64Len * 0x08;
-                if (_RtDatasBytes.Count(u => true) != ucDataLen)
-                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, ucDataLen, _RtDatasBytes.Count(u => true)));
+                if (datas.Length != ucDataLen)
+                    throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.LoadLengthNotMatch, ucDataLen, datas.Length));
 
                 // As in the base class, only the low byte of each slot field is compared.
-                uint nSlotNum = _RtDatasBytes[0];
+                uint nSlotNum = datas[0];
                 if (nSlotNum != SlotNum)
                     throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.SlotNumNotMatch, SlotNum, nSlotNum));
 
-                nSlotNum = _RtDatasBytes[4];
+                nSlotNum = datas[4];
                 if (nSlotNum != SubSlotNum)
                     throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.SubSlotNumNotMatch, SubSlotNum, nSlotNum));
 
-                uint nModuleID = BitConverter.ToUInt32(_RtDatasBytes, 8);
+                uint nModuleID = BitConverter.ToUInt32(datas, 8);
                 if (nModuleID != ModuleID)
                     throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.ModuleIDNotMatch, "0x" + ModuleID.ToString("X8"), "0x" + nModuleID.ToString("X8")));
 
-                uint nSubModuleID = BitConverter.ToUInt32(_RtDatasBytes, 12);
+                uint nSubModuleID = BitConverter.ToUInt32(datas, 12);
                 if (nSubModuleID != SubModuleID)
                     throw new Exception(PacketName + string.Format(LanguageSetting.AIOStringInfo.SubModuleIDNotMatch, SubModuleID.ToString("X8"), nSubModuleID.ToString("X8")));
 
                 // The alarm sits at offset 16. The rest of the 36-byte header, offsets 20 to 35,
                 // is not checked.
-                AlarmCode = BitConverter.ToUInt32(_RtDatasBytes, 16);
+                AlarmCode = BitConverter.ToUInt32(datas, 16);
                 if (AlarmCode > 0)
                     throw new Exception(PacketName + LanguageSetting.AIOStringInfo.ModuleAlarmCode + " 0x" + AlarmCode.ToString("X8"));
 
                 int nBeginIPosition = 4 * 0x09;
                 //取出 OutputA
                 if (ModuleOB8Len > 0)
-                    OutputA = _RtDatasBytes.Skip(nBeginIPosition).Take((int)ModuleOB8Len).ToArray<byte>();
+                    OutputA = datas.Skip(nBeginIPosition).Take((int)ModuleOB8Len).ToArray<byte>();
 
                 // Advancing by the padded length skips filler bytes. Example: OB8=5 moves on by 8,
                 // not 5.
                 nBeginIPosition += (int)ModuleOB8LenTo4;
                 if (ModuleOB16Len > 0)
-                    OutputA = OutputA.Concat(_RtDatasBytes.Skip(nBeginIPosition).Take((int)(ModuleOB16Len * 0x02)).ToArray<byte>()).ToArray<byte>();
+                    OutputA = OutputA.Concat(datas.Skip(nBeginIPosition).Take((int)(ModuleOB16Len * 0x02)).ToArray<byte>()).ToArray<byte>();
 
                 nBeginIPosition += (int)(ModuleOB16LenTo4 * 0x02);
                 // The 32- and 64-bit parts need no padding, so they are read as one block.
-                OutputA = OutputA.Concat(_RtDatasBytes.Skip(nBeginIPosition).Take((int)(ModuleOB32Len * 0x04 + ModuleOB64Len * 0x08)).ToArray<byte>()).ToArray<byte>();
+                OutputA = OutputA.Concat(datas.Skip(nBeginIPosition).Take((int)(ModuleOB32Len * 0x04 + ModuleOB64Len * 0x08)).ToArray<byte>()).ToArray<byte>();
             }
         }
 

@@ -160,7 +160,7 @@ namespace BoxPconn.RequestsResponse
 
                 // There is a 52-byte header, then the padded blocks. Example: IB8=5, OB8=0,
                 // IB16=3, OB16=0, IB32=1 gives 52 + 8 + 4*2 + 4 = 72 bytes.
-                UInt32 length = (UInt32)(52 + ModuleIB8LenTo4 + ModuleOB8LenTo4 + (ModuleIB16LenTo4 + ModuleOB16LenTo4) * 2 + (ModuleIB32Len + ModuleOB32Len) * 4 + (ModuleIB64Len + ModuleOB64Len) * 8);
+                UInt32 length = 52 + ModuleIB8LenTo4 + ModuleOB8LenTo4 + (ModuleIB16LenTo4 + ModuleOB16LenTo4) * 2 + (ModuleIB32Len + ModuleOB32Len) * 4 + (ModuleIB64Len + ModuleOB64Len) * 8;
                 // The exact length is checked before any field is indexed, so the BitConverter
                 // reads at offsets up to 16 cannot run past the array.
                 if (datas.Count() != length)

@@ -28,9 +28,7 @@ namespace BoxPconn.RequestsResponse
             get
             {
                 // The payload is 8 bytes: the slot word followed by the module ID word.
-                Byte[] tem = new Byte[] { }.Concat(BitConverter.GetBytes(this.SlotNum)).Concat(BitConverter.GetBytes(this.ModuleID)).ToArray();
-
-                return tem;
+                return new Byte[] { }.Concat(BitConverter.GetBytes(this.SlotNum)).Concat(BitConverter.GetBytes(this.ModuleID)).ToArray();
             }
         }
 
